@@ -156,12 +156,6 @@ namespace RememberMe
                     StreamsLine.Add((StreamsUX, countSurplus));
                 }
 
-                try
-                {
-                    dgvStreams.Sort(dgvStreams.Columns[1], ListSortDirection.Ascending);
-                }
-                catch { }
-
                 var SortedStreamsLine = StreamsLine.OrderBy(x => x.Item2).ToList();
 
                 foreach (var Stream in SortedStreamsLine)
@@ -424,6 +418,7 @@ namespace RememberMe
                                   MaterialMessageBox.Show("Напоминание с таким названием уже существует!", true);
 
                                   dgvStreams.Rows[e.RowIndex].Cells["Название:"].Value = oldName;
+                                  break;
                              
                         }
                         else
@@ -472,12 +467,6 @@ namespace RememberMe
 
                         StreamsLine.Add((StreamsUX, countSurplus));
                     }
-
-                    try
-                    {
-                        dgvStreams.Sort(dgvStreams.Columns[1], ListSortDirection.Ascending);
-                    }
-                    catch { }
 
                     var SortedStreamsLine = StreamsLine.OrderBy(x => x.Item2).ToList();
 
