@@ -19,7 +19,7 @@ namespace MaterialSkin.Controls
             Size size = TextRenderer.MeasureText(text, Font, new Size(460, 0), TextFormatFlags.WordBreak);
             Control message = UseRichTextBox ? new RichTextBox { ReadOnly = true, BorderStyle = BorderStyle.None } : (Control)new Label();
             message.Text = text;
-            message.SetBounds(12, 12, 470, Math.Min(size.Height + 12, 420));
+            message.SetBounds(12, 12, 470, Math.Min(size.Height + 24, 420));
             Controls.Add(message);
             ClientSize = new Size(494, message.Bottom + 60);
 
