@@ -403,7 +403,7 @@ namespace RememberMe
             if (e.RowIndex >= 0)
             {
                 string newName = dgvStreams.Rows[e.RowIndex].Cells["Название:"].Value.ToString();
-                int countStreamUser = Convert.ToInt32(dgvStreams.Rows[e.RowIndex].Cells["Снятых стримов:"].Value.ToString());
+                int.TryParse(dgvStreams.Rows[e.RowIndex].Cells["Снятых стримов:"].Value.ToString(), out int countStreamUser);
 
                 using (StreamContext context = new StreamContext())
                 {
@@ -491,12 +491,12 @@ namespace RememberMe
         static void AddToAutoStart(string appName, string appPath)
         {
             string startupFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
-            string shortcutPath = Path.Combine(startupFolderPath, appName + ".lnk");
+            string shortcutPath = Path.Combine(startupFolderPath, appName + ".url");
 
             using (StreamWriter writer = new StreamWriter(shortcutPath))
             {
-                writer.WriteLine("[Shortcut]");
-                writer.WriteLine("Target=" + appPath);
+                writer.WriteLine("[InternetShortcut]");
+                writer.WriteLine("URL=" + new Uri(appPath).AbsoluteUri);
                 writer.WriteLine("Description=" + appName);
                 writer.WriteLine("WorkingDirectory=" + Path.GetDirectoryName(appPath));
             }
@@ -543,7 +543,7 @@ namespace RememberMe
         static void RemoveFromAutoStart(string appName, string appPath)
         {
             string startupFolderPath = Environment.GetFolderPath(Environment.SpecialFolder.Startup);
-            string shortcutPath = Path.Combine(startupFolderPath, appName + ".lnk");
+            string shortcutPath = Path.Combine(startupFolderPath, appName + ".url");
 
             if (File.Exists(shortcutPath))
             {

@@ -1,4 +1,5 @@
 using MaterialSkin;
+using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -41,12 +42,14 @@ namespace RememberMe.Tests
 
                 Assert.Equal(new[] { "Color = Red", "Theme = True", "Notification = True", "AutoReload = True" },
                     File.ReadAllLines("save.config"));
-                Assert.True(File.Exists("Remember_Me.lnk"));
+                string[] shortcut = File.ReadAllLines("Remember_Me.url");
+                Assert.Equal("[InternetShortcut]", shortcut[0]);
+                Assert.Contains("URL=" + new Uri(Application.ExecutablePath).AbsoluteUri, shortcut);
                 Assert.Equal(MaterialSkinManager.Themes.LIGHT, MaterialSkinManager.Instance.Theme);
 
                 Field<CheckBox>(main, "chbAutoLoad").Checked = false;
                 Click(main, "btSaveColor");
-                Assert.False(File.Exists("Remember_Me.lnk"));
+                Assert.False(File.Exists("Remember_Me.url"));
             }
             using (frmMain main = NewMain())
             {
@@ -108,6 +111,10 @@ namespace RememberMe.Tests
                 Assert.Contains("Напоминание с таким названием уже существует!", Boxes.Single());
                 Assert.Equal("Подкаст", main.dgvStreams.Rows[1].Cells[0].Value);
                 Assert.Equal(new[] { "Стрим", "Подкаст" }, Stored().Select(s => s.Name));
+
+                // A cleared count cell is committed to the table as DBNull.
+                main.dgvStreams.Rows[1].Cells["Снятых стримов:"].Value = DBNull.Value;
+                Assert.Equal(0, Stored()[1].StreamsF);
             }
         }
 
