@@ -163,7 +163,7 @@ namespace RememberMe
                     flpStreams.Controls.Add(Stream.Item1);
                 }
 
-            };
+            }
 
             var ThemeManager = MaterialSkinManager.Instance;
             ThemeManager.AddFormToManage(this);
@@ -298,7 +298,7 @@ namespace RememberMe
         private void dgvStreams_DataError(object sender, DataGridViewDataErrorEventArgs anError)
         {
             string errorMessage = anError.Exception.Message;
-            DialogResult result = MaterialMessageBox.Show(this, errorMessage, "Ошибка", true);
+            MaterialMessageBox.Show(this, errorMessage, "Ошибка", true);
             anError.ThrowException = false;
             anError.Cancel = false;
         }
@@ -509,8 +509,6 @@ namespace RememberMe
 
         private void btDelConfig_Click(object sender, EventArgs e)
         {
-            string filePath = "save.config";
-
             if (File.Exists(filePath))
             {
                 DialogResult result = MaterialMessageBox.Show("Вы точно хотите удалить файл конфигурации?\n",
@@ -566,8 +564,6 @@ namespace RememberMe
 
         private void Save_Config()
         {
-            string filePath = "save.config";
-
             var skinManager = MaterialSkinManager.Instance;
 
             if (chbLightTheme.Checked)
@@ -605,8 +601,8 @@ namespace RememberMe
 
             ColorManager();
 
-            string DataToSave = $"Color = {cbColor.Text}\nTheme = {LightTheme.ToString()}\nNotification = {_UseNotification.ToString()}" +
-                $"\nAutoReload = {_UseAutoLoad.ToString()}";
+            string DataToSave = $"Color = {cbColor.Text}\nTheme = {LightTheme}\nNotification = {_UseNotification}" +
+                $"\nAutoReload = {_UseAutoLoad}";
 
             using (StreamWriter writer = new StreamWriter(filePath, false))
             {
