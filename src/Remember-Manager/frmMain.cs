@@ -101,7 +101,7 @@ namespace RememberMe
             MaximizeBox = false;
 
             flpStreams.AutoScroll = true;
-            MouseWheel += MainForm_MouseWheel;
+            MouseWheel += frmMain_MouseWheel;
 
             flpStreams.Controls.Clear();
 
@@ -303,7 +303,7 @@ namespace RememberMe
             anError.Cancel = false;
         }
 
-        private void dgvStreams_Color(Color Color)
+        private void dgvStreams_Color(Color color)
         {
             Color backcolor;
             if (LightTheme)
@@ -330,11 +330,11 @@ namespace RememberMe
             dgvStreams.BorderStyle = BorderStyle.FixedSingle;
             dgvStreams.ColumnHeadersDefaultCellStyle.BackColor = backcolor;
             dgvStreams.RowHeadersDefaultCellStyle.BackColor = backcolor; dgvStreams.RowHeadersDefaultCellStyle.ForeColor = Color.White;
-            dgvStreams.GridColor = Color;
+            dgvStreams.GridColor = color;
             dgvStreams.DefaultCellStyle.BackColor = backcolor;
             dgvStreams.RowHeadersDefaultCellStyle.BackColor = backcolor;
             dgvStreams.ColumnHeadersDefaultCellStyle.BackColor = backcolor;
-            dgvStreams.DefaultCellStyle.SelectionBackColor = Color;
+            dgvStreams.DefaultCellStyle.SelectionBackColor = color;
         }
 
         private void btCreate_Click(object sender, EventArgs e)
@@ -550,7 +550,7 @@ namespace RememberMe
             }
         }
 
-        private void MainForm_MouseWheel(object sender, MouseEventArgs e)
+        private void frmMain_MouseWheel(object sender, MouseEventArgs e)
         {
             if (e.Delta < 0)
             {
