@@ -15,23 +15,23 @@ namespace RememberMe
 
         private string _name;
 
-        public ucStream(string Name, int Streams, int Days, int StreamsF, string PicturePath,
-            DateTime DaysStart, DateTime DaysEnd, DateTime Date, frmMain form)
+        public ucStream(string name, int streams, int days, int streamsF, string picturePath,
+            DateTime daysStart, DateTime daysEnd, DateTime date, frmMain form)
         {
             InitializeComponent();
 
             this.form = form;
 
-            UpdateValues(Name, Streams, Days, StreamsF, PicturePath, DaysStart, DaysEnd, null);
+            UpdateValues(name, streams, days, streamsF, picturePath, daysStart, daysEnd, null);
 
-            if (form._UseNotification && StreamsF < Streams && Date.Date < DateTime.Today)
+            if (form._UseNotification && streamsF < streams && date.Date < DateTime.Today)
             {
-                MaterialMessageBox.Show($"Напоминание: {Name}\nОсталось снять стримов: {Streams - StreamsF}" +
-                    $"\nОсталось дней: {DaysLeft(DaysEnd)}", "Уведомление", true);
+                MaterialMessageBox.Show($"Напоминание: {name}\nОсталось снять стримов: {streams - streamsF}" +
+                    $"\nОсталось дней: {DaysLeft(daysEnd)}", "Уведомление", true);
 
                 using (StreamContext context = new StreamContext())
                 {
-                    var item = context.Streams.FirstOrDefault(s => s.Name == Name);
+                    var item = context.Streams.FirstOrDefault(s => s.Name == name);
                     if (item != null)
                     {
                         item.Date = DateTime.Today;
@@ -41,27 +41,27 @@ namespace RememberMe
             }
         }
 
-        public void UpdateValues(string Name, int Streams, int Days, int StreamsF, string PicturePath,
-            DateTime DaysStart, DateTime DaysEnd, Image image)
+        public void UpdateValues(string name, int streams, int days, int streamsF, string picturePath,
+            DateTime daysStart, DateTime daysEnd, Image image)
         {
-            _name = Name;
+            _name = name;
 
-            lbName.Text = Name;
-            lbStreams.Text = $"Снято стримов: {StreamsF} из {Streams}";
-            lbPeriod.Text = $"{DaysStart:dd.MM.yyyy} – {DaysEnd:dd.MM.yyyy} ({Days} дн.)";
-            lbDaysLeft.Text = $"Осталось дней: {DaysLeft(DaysEnd)}";
-            lbSurplus.Text = $"Избыток стримов: {Math.Max(0, StreamsF - Streams)}";
+            lbName.Text = name;
+            lbStreams.Text = $"Снято стримов: {streamsF} из {streams}";
+            lbPeriod.Text = $"{daysStart:dd.MM.yyyy} – {daysEnd:dd.MM.yyyy} ({days} дн.)";
+            lbDaysLeft.Text = $"Осталось дней: {DaysLeft(daysEnd)}";
+            lbSurplus.Text = $"Избыток стримов: {Math.Max(0, streamsF - streams)}";
 
-            if (image == null && File.Exists(PicturePath))
+            if (image == null && File.Exists(picturePath))
             {
-                image = Image.FromStream(new MemoryStream(File.ReadAllBytes(PicturePath)));
+                image = Image.FromStream(new MemoryStream(File.ReadAllBytes(picturePath)));
             }
             pbPicture.Image = image;
         }
 
-        private static int DaysLeft(DateTime DaysEnd)
+        private static int DaysLeft(DateTime daysEnd)
         {
-            return Math.Max(0, (DaysEnd.Date - DateTime.Today).Days);
+            return Math.Max(0, (daysEnd.Date - DateTime.Today).Days);
         }
 
         private void ucStream_MouseUp(object sender, MouseEventArgs e)
